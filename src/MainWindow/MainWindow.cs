@@ -243,7 +243,7 @@ namespace ServerConnectionTester
         private void checkUpdateServer()
         {
             string clientID = comboBoxServer.SelectedItem.ToString() == ConstData.itemsComoboxServer[0] ? "EAW1901767101" : "ZAE1801000107";
-            string server_url = "203.0.113.145";
+            string server_url = Environment.GetEnvironmentVariable("UPDATE_SERVER_IP") ?? "203.0.113.145";
             byte[] certificate = comboBoxServer.SelectedItem.ToString() == ConstData.itemsComoboxServer[0] ? ConstData.manufacturingCertificatePFX : ConstData.testingCertificatePFX;
             labelUpdate.Text = "Brak informacji";
             labelUpdate.BackColor = SystemColors.Control;
