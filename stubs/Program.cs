@@ -1,6 +1,7 @@
 // Stand-in for servers that can't be reached from here, on 127.0.0.1 only: the Ministry of Finance's
-// WebApi (e-kasy / test-e-kasy.mf.gov.pl:443), its CPD service (esb / esb-te.mf.gov.pl:5062)
-// and the firmware update server (:4433). Each answer is computed from the request.
+// WebApi (e-kasy / test-e-kasy.mf.gov.pl:443) and Event Hubs (crr-eh01/eh02-prd/tst.mf.gov.pl:443),
+// its CPD service (esb / esb-te.mf.gov.pl:5062), the firmware update server (:4433) and the
+// NTP servers tempus1/tempus2.gum.gov.pl (UDP 123). Each answer is computed from the request.
 using System;
 using System.IO;
 using System.Net;
@@ -23,7 +24,7 @@ namespace ServerConnectionTester.Stubs
 
         public static void Main()
         {
-            Task.WaitAll(listen(443, answerWebApi), listen(5062, answerCPD), listen(4433, answerUpdate));
+            Task.WaitAll(answerTime(), listen(443, answerAzure), listen(5062, answerCPD), listen(4433, answerUpdate));
         }
 
         private static async Task listen(int port, Func<SslStream, Task> answer)
@@ -61,11 +62,21 @@ namespace ServerConnectionTester.Stubs
             }
         }
 
-        private static async Task answerWebApi(SslStream stream)
+        private static async Task answerAzure(SslStream stream)
         {
             string head = await readHead(stream);
             string host = header(head, "Host");
-            if (requestPath(head) != "GET /api/Repository/EventHubSasToken")
+            Match eventHub = Regex.Match(requestPath(head), "^POST /repository1/publishers/([^/?]+)/messages(\\?.*)?$");
+            if (eventHub.Success)
+            {
+                if (header(head, "Expect") == "100-continue")
+                {
+                    await stream.WriteAsync(Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"));
+                }
+                await stream.ReadExactlyAsync(new byte[int.Parse("0" + header(head, "Content-Length"))]);
+                await respond(stream, authorized(head, host, eventHub.Groups[1].Value) ? "201 Created" : "401 Unauthorized", "");
+            }
+            else if (requestPath(head) != "GET /api/Repository/EventHubSasToken")
             {
                 await respond(stream, "404 Not Found", "");
             }
@@ -113,6 +124,41 @@ namespace ServerConnectionTester.Stubs
             byte[] command = length >= 2 && rest.Length > 0 ? new[] { rest[0], rest[1] } : new byte[2];
             bool accepted = rest.Length > 0 && rest[length] == 0x03 && command[0] == 0x00 && command[1] == 0x70 && stream.RemoteCertificate != null;
             await stream.WriteAsync(new byte[] { 0x02, 0x00, 0x03, command[0], command[1], (byte)(accepted ? 0x06 : 0x15), 0x03 });
+        }
+
+        // an SNTP server: mode 4, stratum 1, the request's transmit time as originate time, now as receive and transmit times
+        private static async Task answerTime()
+        {
+            using (UdpClient server = new UdpClient(new IPEndPoint(IPAddress.Loopback, 123)))
+            {
+                while (true)
+                {
+                    UdpReceiveResult request = await server.ReceiveAsync();
+                    if (request.Buffer.Length < 48 || (request.Buffer[0] & 0x07) != 3)
+                    {
+                        continue;
+                    }
+                    byte[] answer = new byte[48];
+                    answer[0] = (byte)(request.Buffer[0] & 0x38 | 4);
+                    answer[1] = 1;
+                    Array.Copy(request.Buffer, 40, answer, 24, 8);
+                    TimeSpan sinceEpoch = DateTime.UtcNow - new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+                    byte[] now = BitConverter.GetBytes((ulong)sinceEpoch.TotalSeconds << 32 | (ulong)(sinceEpoch.TotalSeconds % 1 * 0x100000000));
+                    Array.Reverse(now);
+                    now.CopyTo(answer, 32);
+                    now.CopyTo(answer, 40);
+                    await server.SendAsync(answer, request.RemoteEndPoint);
+                }
+            }
+        }
+
+        // the SharedAccessSignature that the WebApi issues for this hub and publisher, not yet expired
+        private static bool authorized(string head, string host, string publisher)
+        {
+            Match sas = Regex.Match(header(head, "Authorization"), "^SharedAccessSignature sr=([^&]+)&sig=([^&]+)&se=(\\d+)");
+            string sr = HttpUtility.UrlEncode("https://" + host + "/repository1/Publishers/" + publisher);
+            return sas.Success && sas.Groups[1].Value == sr && sas.Groups[2].Value == signature(sr, long.Parse(sas.Groups[3].Value))
+                && long.Parse(sas.Groups[3].Value) >= DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         }
 
         private static string signature(string sr, long se)

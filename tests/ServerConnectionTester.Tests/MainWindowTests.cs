@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -7,10 +8,25 @@ namespace ServerConnectionTester.Tests
 {
     public class MainWindowTests
     {
+        private static readonly string[] statusLabels = { "labelWebApi", "labelEventHub1", "labelEventHub2", "labelCPD", "labelUpdate", "labelNTP1", "labelNTP2" };
+
         private static MainWindow showWindow()
         {
             MainWindow window = new MainWindow();
             window.Show();
+            // an error box after a failed check closes itself, so that the test fails instead of waiting
+            Timer closeErrorBoxes = new Timer { Interval = 2000, Enabled = true };
+            closeErrorBoxes.Tick += (sender, e) =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form != window)
+                    {
+                        form.Close();
+                    }
+                }
+            };
+            window.Disposed += (sender, e) => closeErrorBoxes.Dispose();
             return window;
         }
 
@@ -87,6 +103,54 @@ namespace ServerConnectionTester.Tests
         public void RunClientThrowsWhenNothingListens()
         {
             Assert.ThrowsAny<SocketException>(() => new SslTcpClient().RunClient("127.0.0.1", "EAW1901767101", "/", 1, ConstData.manufacturingCertificatePFX));
+        }
+
+        [Fact]
+        public void EventHubCheckIsOK()
+        {
+            using (MainWindow window = showWindow())
+            {
+                find<Button>(window, "buttonEventHub").PerformClick();
+                assertOK(window, "labelEventHub1");
+                assertOK(window, "labelEventHub2");
+            }
+        }
+
+        [Fact]
+        public void GetTimeShowsNTPTimes()
+        {
+            using (MainWindow window = showWindow())
+            {
+                find<Button>(window, "buttonGetNTP").PerformClick();
+                assertOK(window, "labelNTP1");
+                assertOK(window, "labelNTP2");
+                Assert.InRange(DateTime.Parse(find<Label>(window, "labelTimeNTP1").Text), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+                Assert.InRange(DateTime.Parse(find<Label>(window, "labelTimeNTP2").Text), DateTime.Now.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+            }
+        }
+
+        [Fact]
+        public void CheckAllThenReset()
+        {
+            using (MainWindow window = showWindow())
+            {
+                find<Button>(window, "buttonALL").PerformClick();
+                foreach (string labelName in statusLabels)
+                {
+                    assertOK(window, labelName);
+                }
+                find<Button>(window, "buttonReset").PerformClick();
+                foreach (string labelName in statusLabels)
+                {
+                    Assert.Equal("Brak informacji", find<Label>(window, labelName).Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void GetNetworkTimeOfUnresolvedNameIsFailValue()
+        {
+            Assert.Equal(new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc), NTPClient.GetNetworkTime("nonexistent.invalid"));
         }
     }
 }
