@@ -35,10 +35,10 @@ namespace ServerConnectionTester
             }
         }
 
-        // Tester sprawdza, czy serwer odpowiada na certyfikat kasy; serwer aktualizacji ma tylko adres IP
+        // Serwer musi przedstawić zaufany certyfikat wystawiony na nazwę lub adres IP, z którym się łączymy
         private static bool validateServerCertificate(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
-            return true;
+            return sslPolicyErrors == SslPolicyErrors.None;
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Net.Sockets;
+using System.Security.Authentication;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,7 +20,7 @@ namespace ServerConnectionTester.Tests
             Timer closeErrorBoxes = new Timer { Interval = 2000, Enabled = true };
             closeErrorBoxes.Tick += (sender, e) =>
             {
-                foreach (Form form in Application.OpenForms)
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (form != window)
                     {
@@ -100,9 +102,10 @@ namespace ServerConnectionTester.Tests
         }
 
         [Fact]
-        public void RunClientThrowsWhenNothingListens()
+        public void RunClientThrowsWhenNothingListensOrCertificateIsForAnotherName()
         {
             Assert.ThrowsAny<SocketException>(() => new SslTcpClient().RunClient("127.0.0.1", "EAW1901767101", "/", 1, ConstData.manufacturingCertificatePFX));
+            Assert.Throws<AuthenticationException>(() => new SslTcpClient().RunClient("tempus1.gum.gov.pl", "EAW1901767101", "/", 443, ConstData.manufacturingCertificatePFX));
         }
 
         [Fact]
