@@ -87,7 +87,7 @@ namespace ServerConnectionTester
             try
             {
                 SslTcpClient tcpClient = new SslTcpClient();
-                answer = tcpClient.RunClient(server_url, clientID, message, 443, certificate);
+                answer = tcpClient.RunClient(server_url, clientID, message, ConstData.PORT_NUMBER_443, certificate);
             }
             catch (Exception ex)
             {
